@@ -1742,135 +1742,207 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     }
     void soldier96()
     {
-        
+        soldiers[96].SetActive(true);
     }
     void soldier97()
     {
-        
+        soldiers[97].SetActive(true);
     }
     void soldier98()
     {
-        
+        soldiers[98].SetActive(true);
     }
     void soldier99()
     {
+        soldiers[99].SetActive(true);
     }
     void soldier100()
     {
+        soldiers[100].SetActive(true);
     }
     void soldier101()
     {
+        soldiers[101].SetActive(true);
     }
     void soldier102()
     {
+        soldiers[102].SetActive(true);
     }
     void soldier103()
     {
+        soldiers[103].SetActive(true);
     }
     void soldier104()
     {
+        soldiers[104].SetActive(true);
     }
     void soldier105()
     {
+        soldiers[105].SetActive(true);
     }
     void soldier106()
     {
+        soldiers[106].SetActive(true);
     }
     void soldier107()
     {
+        soldiers[107].SetActive(true);
     }
     void soldier108()
     {
+        soldiers[108].SetActive(true);
     }
     void soldier109()
     {
+        soldiers[109].SetActive(true);
     }
     void soldier110()
     {
+        soldiers[110].SetActive(true);
     }
     void soldier111()
     {
+        soldiers[111].SetActive(true);
     }
     void soldier112()
     {
+        soldiers[112].SetActive(true);
     }
     void soldier113()
     {
+        soldiers[113].SetActive(true);
     }
     void soldier114()
     {
+        soldiers[114].SetActive(true);
     }
     void soldier115()
     {
+        soldiers[115].SetActive(true);
     }
     void soldier116()
     {
+        soldiers[116].SetActive(true);
     }
     void soldier117()
     {
+        soldiers[117].SetActive(true);
     }
     void soldier118()
     {
+        soldiers[118].SetActive(true);
     }
     void soldier119()
     {
+        soldiers[119].SetActive(true);
     }
     void soldier120()
     {
+        soldiers[120].SetActive(true);
     }
     void soldier121()
     {
+        soldiers[121].SetActive(true);
     }
     void soldier122()
     {
+        soldiers[122].SetActive(true);
     }
     void soldier123()
     {
+        soldiers[123].SetActive(true);
     }
     void soldier124()
     {
+        soldiers[124].SetActive(true);
     }
     void soldier125()
     {
+        soldiers[125].SetActive(true);
     }
     void soldier126()
     {
+        soldiers[126].SetActive(true);
     }
     void soldier127()
     {
+        soldiers[127].SetActive(true);
     }
     void soldier128()
     {
+        soldiers[128].SetActive(true);
     }
     void soldier129()
     {
+        soldiers[129].SetActive(true);
     }
     void soldier130()
     {
+        soldiers[130].SetActive(true);
     }
     void soldier131()
     {
+        soldiers[131].SetActive(true);
     }
     void soldier132()
     {
+        soldiers[132].SetActive(true);
     }
     void soldier133()
     {
+        soldiers[133].SetActive(true);
     }
     void soldier134()
     {
+        soldiers[134].SetActive(true);
     }
     void soldier135()
     {
+        soldiers[135].SetActive(true);
     }
     void soldier136()
     {
+        soldiers[136].SetActive(true);
     }
     void soldier137()
     {
+        soldiers[137].SetActive(true);
     }
     void soldier138()
     {
+        soldiers[138].SetActive(true);
+    }
+    void soldier139()
+    {
+        soldiers[139].SetActive(true);
+    }
+    void soldier140()
+    {
+        soldiers[140].SetActive(true);
+    }
+    void soldier141()
+    {
+        soldiers[141].SetActive(true);
+    }
+    void soldier142()
+    {
+        soldiers[142].SetActive(true);
+    }
+    void soldier143()
+    {
+        soldiers[143].SetActive(true);
+    }
+    void soldier144()
+    {
+        soldiers[144].SetActive(true);
+    }
+    void soldier145()
+    {
+        soldiers[145].SetActive(true);
+    }
+    void soldier146()
+    {
+        soldiers[146].SetActive(true);
     }
 
     /// <summary>

@@ -37,7 +37,7 @@ public class gerrage : MonoBehaviour {
 		// Restores normal time in case the previous scene left the game paused.
 		Time.timeScale=1f;
 
-		score.text = PlayerPrefs.GetInt ("score").ToString();
+		score.text = PlayerPrefs.GetInt ("Score").ToString();
 
 	}
 	

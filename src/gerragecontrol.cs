@@ -6,7 +6,7 @@ using UnityEngine.Advertisements;
 
 /// <summary>
 /// Car garage: shows one car model at a time, gates locked cars behind a purchase panel, and spends
-/// the stored "score" to unlock them.
+/// the stored "Score" to unlock them.
 /// </summary>
 public class gerragecontrol : MonoBehaviour {
 
@@ -44,7 +44,7 @@ public class gerragecontrol : MonoBehaviour {
 		// Assumes Cars holds at least one element; an empty array throws here.
 		Cars [0].SetActive (true);
 
-		score.text = PlayerPrefs.GetInt ("score").ToString();
+		score.text = PlayerPrefs.GetInt ("Score").ToString();
 
 	}
 	
@@ -293,15 +293,15 @@ public class gerragecontrol : MonoBehaviour {
 		{
 
 			// The check uses >=, so an exact balance is allowed and the score never goes negative.
-			if(PlayerPrefs.GetInt ("score") >= 500)
+			if(PlayerPrefs.GetInt ("Score") >= 500)
 			{
-				score_user=PlayerPrefs.GetInt("score");
+				score_user=PlayerPrefs.GetInt("Score");
 				score_user=score_user-500;
-				PlayerPrefs.SetInt("score",score_user);
+				PlayerPrefs.SetInt("Score",score_user);
 				// The key stored here is the one Clickcar checks, so the car stays unlocked in
 				// later sessions.
 				PlayerPrefs.SetInt ("Car1", 1);
-				score.text = PlayerPrefs.GetInt ("score").ToString ();
+				score.text = PlayerPrefs.GetInt ("Score").ToString ();
 				PurchaseItem.gameObject.SetActive (false);
 				LockImage [0].SetActive (false);
 				nextBtn.interactable=true;
@@ -318,13 +318,13 @@ public class gerragecontrol : MonoBehaviour {
 		if(carselection==2)
 		{
 
-			if(PlayerPrefs.GetInt ("score") >= 1000)
+			if(PlayerPrefs.GetInt ("Score") >= 1000)
 			{
-				score_user=PlayerPrefs.GetInt("score");
+				score_user=PlayerPrefs.GetInt("Score");
 				score_user=score_user-1000;
-				PlayerPrefs.SetInt("score",score_user);
+				PlayerPrefs.SetInt("Score",score_user);
 				PlayerPrefs.SetInt ("Car2", 1);
-				score.text = PlayerPrefs.GetInt ("score").ToString ();
+				score.text = PlayerPrefs.GetInt ("Score").ToString ();
 				PurchaseItem.gameObject.SetActive (false);
 				LockImage [1].SetActive (false);
 				nextBtn.interactable=true;
@@ -342,13 +342,13 @@ public class gerragecontrol : MonoBehaviour {
 		if(carselection==3)
 		{
 
-			if(PlayerPrefs.GetInt ("score") >= 1500)
+			if(PlayerPrefs.GetInt ("Score") >= 1500)
 			{
-				score_user=PlayerPrefs.GetInt("score");
+				score_user=PlayerPrefs.GetInt("Score");
 				score_user=score_user-1500;
-				PlayerPrefs.SetInt("score",score_user);
+				PlayerPrefs.SetInt("Score",score_user);
 				PlayerPrefs.SetInt ("Car3", 1);
-				score.text = PlayerPrefs.GetInt ("score").ToString ();
+				score.text = PlayerPrefs.GetInt ("Score").ToString ();
 				PurchaseItem.gameObject.SetActive (false);
 				LockImage [2].SetActive (false);
 				nextBtn.interactable=true;
@@ -365,13 +365,13 @@ public class gerragecontrol : MonoBehaviour {
 		if(carselection==4)
 		{
 
-			if(PlayerPrefs.GetInt ("score") >= 2000)
+			if(PlayerPrefs.GetInt ("Score") >= 2000)
 			{
-				score_user=PlayerPrefs.GetInt("score");
+				score_user=PlayerPrefs.GetInt("Score");
 				score_user=score_user-2000;
-				PlayerPrefs.SetInt("score",score_user);
+				PlayerPrefs.SetInt("Score",score_user);
 				PlayerPrefs.SetInt ("Car4", 1);
-				score.text = PlayerPrefs.GetInt ("score").ToString ();
+				score.text = PlayerPrefs.GetInt ("Score").ToString ();
 				PurchaseItem.gameObject.SetActive (false);
 				LockImage [3].SetActive (false);
 				nextBtn.interactable=true;
@@ -389,13 +389,13 @@ public class gerragecontrol : MonoBehaviour {
 		if(carselection==5)
 		{
 
-			if(PlayerPrefs.GetInt ("score") >= 2500)
+			if(PlayerPrefs.GetInt ("Score") >= 2500)
 			{
-				score_user=PlayerPrefs.GetInt("score");
+				score_user=PlayerPrefs.GetInt("Score");
 				score_user=score_user-2500;
-				PlayerPrefs.SetInt("score",score_user);
+				PlayerPrefs.SetInt("Score",score_user);
 				PlayerPrefs.SetInt ("Car5", 1);
-				score.text = PlayerPrefs.GetInt ("score").ToString ();
+				score.text = PlayerPrefs.GetInt ("Score").ToString ();
 				PurchaseItem.gameObject.SetActive (false);
 				LockImage [4].SetActive (false);
 				nextBtn.interactable=true;

@@ -291,9 +291,9 @@ float coins4 = first30.Length;
 
 		// restart is a static flag set outside this class; when it is 1 the menu immediately goes
 		// into the loading sequence again and clears the flag so it fires once.
-		if (restart == 1) {
+		if (gamemanag.restart == 1) {
 			StartCoroutine (loadingpanelOn ());
-			restart = 0;
+			gamemanag.restart = 0;
 		
 		} else {
 			loadingpanel.SetActive (false);
