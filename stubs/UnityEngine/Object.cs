@@ -13,8 +13,7 @@ namespace UnityEngine
 
         public static void Destroy(Object obj)
         {
-            var target = obj as GameObject ?? (obj as Component)?.gameObject;
-            Engine.Destroy(target);
+            Engine.Destroy((GameObject)obj);
         }
     }
 
@@ -92,7 +91,6 @@ namespace UnityEngine
         public override string name
         {
             get { return gameObject.name; }
-            set { gameObject.name = value; }
         }
 
         public T GetComponent<T>()
