@@ -1,7 +1,5 @@
 // Stand-in for the Unity engine's built-in components and assets that the game's scripts touch:
 // animator, audio source, rigidbody, collider and material.
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
     public class Animator : Behaviour
