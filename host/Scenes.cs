@@ -35,11 +35,14 @@ public static class Scenes
                 video.scoretxt = Place<admobon>().refilltext = menu.refilltext;
                 video.money = menu.score;
                 menu.scroller.horizontalScrollbar = new GameObject("scrollbar").AddComponent<Scrollbar>();
+                // The level buttons, their stars and open-state graphics are on the level panel.
                 for (int i = 0; i < 30; i++)
                 {
                     string mode = (i / 10 + 1) * 10 + "";
                     menu.stars[i].tag = menu.star2[i].tag = menu.star3[i].tag = mode + "star";
                     menu.Levellocks[i].tag = mode + "level";
+                    foreach (var shown in new[] { menu.Levels[i].gameObject, menu.stars[i], menu.star2[i], menu.star3[i], menu.Levellocks[i] })
+                        shown.transform.parent = menu.levelselectionpanel.transform;
                 }
                 new GameObject("NewPanel").tag = "NewPanel";
                 break;

@@ -754,6 +754,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
         level19object.SetActive(false);
         level20object.SetActive(false);
         level21object.SetActive(false);
+        level22object.SetActive(false);
         level23object.SetActive(false);
         level24object.SetActive(false);
         level25object.SetActive(false);
@@ -2174,14 +2175,15 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     }
 
     /// <summary>
-    /// Skip button: runs both tutorial steps at once. The Invokes already scheduled still fire
-    /// later. They only re-run the same panel toggles, but objecton then schedules the spawns a
-    /// second time.
+    /// Skip button: runs both tutorial steps at once and cancels the steps still scheduled, so
+    /// the panels do not come back and the spawns are scheduled once.
     /// </summary>
     public void bnd()
     {
         level1ka1text();
         objecton();
+        CancelInvoke("level1ka1text");
+        CancelInvoke("objecton");
         main.SetActive(false);
         bndwalabutton.SetActive(false);
     }
@@ -2212,12 +2214,14 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     }
 
     /// <summary>
-    /// Skips the stage 11 tutorial. The Invoke already scheduled still fires later, as in bnd.
+    /// Skips the stage 11 tutorial and cancels its scheduled steps, as in bnd.
     /// </summary>
     public void bnd1()
     {
         level11kytext();
         sndobjon();
+        CancelInvoke("level11kytext");
+        CancelInvoke("sndobjon");
         main.SetActive(false);
         bnd11.SetActive(false);
     }
@@ -2250,12 +2254,14 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     }
 
     /// <summary>
-    /// Skips the stage 21 tutorial. The Invokes already scheduled still fire later, as in bnd.
+    /// Skips the stage 21 tutorial and cancels its scheduled steps, as in bnd.
     /// </summary>
     public void bnnd2()
     {
         nichy();
         news();
+        CancelInvoke("nichy");
+        CancelInvoke("news");
         main.SetActive(false);
         bnd21.SetActive(false);
     }

@@ -226,8 +226,11 @@ public class levelselection : MonoBehaviour {
 
 		// The progress counts are taken from the star and lock objects active right after the
 		// loops above. FindGameObjectsWithTag skips inactive objects, so this has to run after
-		// them. Each mode has 10 levels with 3 stars each, so stars are divided by 30: 12 tagged
-		// stars give 40% and a fill of 0.4.
+		// them, with the level panel that holds them shown until the counts are taken. Each mode
+		// has 10 levels with 3 stars each, so stars are divided by 30: 12 tagged stars give 40%
+		// and a fill of 0.4.
+		bool levelpanelshown = levelselectionpanel.activeSelf;
+		levelselectionpanel.SetActive (true);
 		first10 = GameObject.FindGameObjectsWithTag ("10star");
 
 
@@ -279,6 +282,7 @@ float coins4 = first30.Length;
 		thirtylevel = (coins5/ 10) * 100;
 		leveltext30.text =Mathf.RoundToInt (thirtylevel) + "%";
 		percentageimagmission2.fillAmount = thirtylevel / 100;
+		levelselectionpanel.SetActive (levelpanelshown);
 
 
 

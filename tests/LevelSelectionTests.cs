@@ -21,6 +21,7 @@ public class LevelSelectionTests : Play
         Assert.True(menu.modelock1.interactable);
         Assert.False(menu.modelock2.interactable);
         Assert.True(menu.modepanel.activeSelf);
+        Assert.False(menu.levelselectionpanel.activeSelf);
         Assert.All(menu.Levels.Take(13), level => Assert.True(level.interactable));
         Assert.False(menu.Levels[13].interactable);
         Assert.True(menu.stars[0].activeSelf);

@@ -102,8 +102,7 @@ namespace UnityEngine
 
             foreach (var timer in timers.Where(t => t.due <= time + 1e-6).OrderBy(t => t.due).ToList())
             {
-                timers.Remove(timer);
-                if (timer.owner.gameObject.destroyed)
+                if (!timers.Remove(timer) || timer.owner.gameObject.destroyed)
                     continue;
                 if (timer.method != null)
                     Call(timer.owner, timer.method.Name);
@@ -178,6 +177,11 @@ namespace UnityEngine
                 Show("error", "no method " + script.GetType().Name + "." + name);
             else
                 timers.Add(new Timer { owner = script, due = time + delay, method = method });
+        }
+
+        internal static void CancelInvoke(MonoBehaviour script, string name)
+        {
+            timers.RemoveAll(t => t.owner == script && t.method != null && t.method.Name == name);
         }
 
         /// <summary>Runs a coroutine to its next yield and schedules the rest.</summary>

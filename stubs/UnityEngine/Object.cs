@@ -124,6 +124,11 @@ namespace UnityEngine
             Engine.Invoke(this, methodName, time);
         }
 
+        public void CancelInvoke(string methodName)
+        {
+            Engine.CancelInvoke(this, methodName);
+        }
+
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             Engine.Step(this, routine);
