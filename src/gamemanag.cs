@@ -1124,7 +1124,6 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L30Time", 1);
-                int h = PlayerPrefs.GetInt("L30Time", 1);
                 Invoke("soundon", 1);
             }
         }
@@ -1238,7 +1237,6 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
         else if (getLevel == 30 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L30Head", 1);
-            int h = PlayerPrefs.GetInt("L30Head", 1);
             Invoke("last", 2);
         }       
         #endregion
@@ -1346,7 +1344,6 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
         }
 
         PlayerPrefs.SetInt(getLevel + "star", 1);
-        int Over = PlayerPrefs.GetInt(getLevel + "star", 1);
 
     }
     /// <summary>
