@@ -51,8 +51,9 @@ public class gamemanag : MonoBehaviour
     public GameObject sound1on, soundof;
 
     /// <summary>
-    /// Achievement-style flags are reset in Start and set in abc for specific stages. They are
-    /// static, so their values stay set across scene loads until the next Start clears them.
+    /// Achievement-style flags are reset in Start and set in showlevelcomplete for specific
+    /// stages. They are static, so their values stay set across scene loads until the next Start
+    /// clears them.
     /// </summary>
     public static bool One11 = false, two12 = false, three33 = false, four44 = false, five = false, six = false, seven = false, eight = false, nine = false;
     public static float nextlevel=0;
@@ -157,9 +158,9 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             bndwalabutton.SetActive(true);
             soldierimg.SetActive(true);
             level1textone.SetActive(true);
-            // The method name is passed as a string, so renaming level1ka1text breaks this call
+            // The method name is passed as a string, so renaming showlevel1text2 breaks this call
             // without any compile error. The same applies to every Invoke in this class.
-            Invoke("level1ka1text", 10);
+            Invoke("showlevel1text2", 10);
             cf2canvas.SetActive(false);
 
             player.GetComponent<InputControl>().enabled = false;
@@ -303,7 +304,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             player.GetComponent<InputControl>().enabled = false;
             soldierimg.SetActive(true);
             levl11text1.SetActive(true);
-            Invoke("level11kytext", 12);
+            Invoke("showlevel11text2", 12);
             cf2canvas.SetActive(false);
             RenderSettings.skybox = two;
             player.transform.position = this.level6starting.transform.position;
@@ -433,7 +434,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             player.GetComponent<InputControl>().enabled = false;
             civilianimg.SetActive(true);
             level21text1.SetActive(true);
-            Invoke("nichy", 20);
+            Invoke("showlevel21text2", 20);
             cf2canvas.SetActive(false);
             RenderSettings.skybox = two;
             player.transform.position = this.level11starting.transform.position;
@@ -604,14 +605,15 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
 
 
 		// This block runs in one frame. The base reward of 250 Score, 15 "scoree" and 250 xp is
-		// saved right away. The panel, ads and extra stars follow 3 seconds later in abc.
+		// saved right away. The panel, ads and extra stars follow 3 seconds later in
+		// showlevelcomplete.
 		if (levelcomplete == 1) {
             // This throws if no active object is tagged "Timer", and the reward code below would
             // then not run.
             GameObject.FindGameObjectWithTag("Timer").SetActive(false);
             levelcomp();
-            // Three seconds after the last kill, abc opens the result panel.
-            Invoke("abc", 3f);
+            // Three seconds after the last kill, showlevelcomplete opens the result panel.
+            Invoke("showlevelcomplete", 3f);
 			int Score = PlayerPrefs.GetInt ("Score");
 			Score = Score + 250;
 			print (Score);
@@ -620,15 +622,15 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
 			LeaderboardManager.scoreupdate = true;
 		
 
-			int Score1 = PlayerPrefs.GetInt ("scoree");
-			Score1 = Score1 + 15;
-			print (Score1);
-			PlayerPrefs.SetInt ("scoree", Score1);
+			int Gold = PlayerPrefs.GetInt ("scoree");
+			Gold = Gold + 15;
+			print (Gold);
+			PlayerPrefs.SetInt ("scoree", Gold);
 
-			int Money = PlayerPrefs.GetInt ("xp");
-			Money = Money + 250;
+			int Xp = PlayerPrefs.GetInt ("xp");
+			Xp = Xp + 250;
 
-			PlayerPrefs.SetInt ("xp", Money);
+			PlayerPrefs.SetInt ("xp", Xp);
 
 			// Resets EnemyCounter for the next stage, so a stale last-enemy state does not end the
 			// next stage at once.
@@ -639,7 +641,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
 		if (levelfailed == 1) {
             // The fail panel opens after 2 seconds. levelfailed is cleared at once, so this Invoke
             // is scheduled only once.
-            Invoke("bcd", 2f);
+            Invoke("showlevelfailed", 2f);
             
                 levelfailed = 0;
 			
@@ -729,7 +731,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     /// first ready network in this order: Heyzap interstitial, Heyzap video, AdMob, then Unity Ads.
     /// It then awards the time and head stars for the current stage.
     /// </summary>
-    void abc() {
+    void showlevelcomplete() {
 
        
         maincame.SetActive(false);
@@ -798,11 +800,11 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
         
             leveltext[0].SetActive(true);
             // The second star needs more than 60 seconds left on the timer. For example,
-            // timeofEach = 61 earns it and 60 does not. soundon gives the reward 1 second later.
+            // timeofEach = 61 earns it and 60 does not. timestar gives the reward 1 second later.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L1Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -813,7 +815,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L2Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
 
@@ -825,7 +827,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L3Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -836,7 +838,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L4Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -847,7 +849,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L5Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -859,7 +861,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L6Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -869,7 +871,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L7Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
 
@@ -882,7 +884,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             {
                 PlayerPrefs.SetInt("L8Time", 1);
 
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
             }
         }
         if (getLevel == 9)
@@ -892,7 +894,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             {
                 PlayerPrefs.SetInt("L9Time", 1);
                 secondtick.SetActive(true);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -904,7 +906,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             {
                 PlayerPrefs.SetInt("L10Time", 1);
                
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -918,7 +920,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L11Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -929,7 +931,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L12Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -940,7 +942,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L13Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -950,7 +952,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L14Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -960,7 +962,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L15Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
 
@@ -972,7 +974,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L16Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -982,7 +984,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L17Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -993,7 +995,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             {
 
                 PlayerPrefs.SetInt("L18Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1003,7 +1005,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L19Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1015,7 +1017,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L20Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1029,7 +1031,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L21Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1039,7 +1041,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L22Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1049,7 +1051,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L23Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1059,7 +1061,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L24Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1069,7 +1071,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L25Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1079,7 +1081,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L26Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1089,7 +1091,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L27Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1099,7 +1101,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L28Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1109,7 +1111,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L29Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
 
             }
         }
@@ -1124,7 +1126,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
             if (timecontrol.timeofEach > 60)
             {
                 PlayerPrefs.SetInt("L30Time", 1);
-                Invoke("soundon", 1);
+                Invoke("timestar", 1);
             }
         }
         #endregion
@@ -1137,162 +1139,162 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
         if ((getLevel == 1 && health1.value >= 300))
         {
             PlayerPrefs.SetInt("L1Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 2 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L2Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 3 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L3Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 4 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L4Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 6 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L6Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 8 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L8Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 9 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L9Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 10 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L10Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 11 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L11Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 13 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L13Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 14 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L14Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 16 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L16Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 17 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L17Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 18 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L18Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if(getLevel== 19 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L19Head", 1);
-            Invoke("last", 2f);
+            Invoke("headstar", 2f);
         }
         else if (getLevel == 20 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L20Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 26 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L26Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 27 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L27Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 28 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L28Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 29 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L29Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }
         else if (getLevel == 30 && health1.value >= 300)
         {
             PlayerPrefs.SetInt("L30Head", 1);
-            Invoke("last", 2);
+            Invoke("headstar", 2);
         }       
         #endregion
         #region headshots
         else if (getLevel == 5 &&  head >= 1)
         {
             PlayerPrefs.SetInt("L5Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
         else if (getLevel == 7 && head >= 2)
         {
             PlayerPrefs.SetInt("L7Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
         else if (getLevel == 12 && head >= 2)
         {
             PlayerPrefs.SetInt("L12Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
         else if (getLevel == 15 && head >= 2)
         {
             PlayerPrefs.SetInt("L15Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
         else if (getLevel == 21 && head >= 3)
         {
             PlayerPrefs.SetInt("L21Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
         else if (getLevel == 22 && head >= 3)
         {
             PlayerPrefs.SetInt("L22Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
         else if (getLevel == 23 && head >= 3)
         {
             PlayerPrefs.SetInt("L23Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
         else if (getLevel == 24 && head >= 3)
         {
             PlayerPrefs.SetInt("L24Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
         else if (getLevel == 25 && head >= 3)
         {
             PlayerPrefs.SetInt("L25Head", 1);
-            Invoke("last", 2.5f);
+            Invoke("headstar", 2.5f);
 
         }
 
@@ -1303,7 +1305,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     /// Called 2 seconds after a fail signal. It shows the fail panel and hides the controls and the
     /// camera.
     /// </summary>
-    void bcd()
+    void showlevelfailed()
     {
         levelfailedpanel.SetActive(true);
         cf2canvas.SetActive(false);
@@ -1944,10 +1946,10 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     }
 
     /// <summary>
-    /// Awards the time star: 250 Score, 20 "scoree" and 250 xp. It sets star3, which last checks
+    /// Awards the time star: 250 Score, 20 "scoree" and 250 xp. It sets star3, which headstar checks
     /// for the "awesome" effect.
     /// </summary>
-    void soundon()
+    void timestar()
     {
         
        int Score = PlayerPrefs.GetInt("Score");
@@ -1955,15 +1957,15 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
         print(Score);
         PlayerPrefs.SetInt("Score", Score);
         LeaderboardManager.scoreupdate = true;
-        int Score1 = PlayerPrefs.GetInt("scoree");
-        Score1 = Score1 + 20;
-        print(Score1);
-        PlayerPrefs.SetInt("scoree", Score1);
+        int Gold = PlayerPrefs.GetInt("scoree");
+        Gold = Gold + 20;
+        print(Gold);
+        PlayerPrefs.SetInt("scoree", Gold);
 
-        int Money = PlayerPrefs.GetInt("xp");
-        Money = Money + 250;
+        int Xp = PlayerPrefs.GetInt("xp");
+        Xp = Xp + 250;
 
-        PlayerPrefs.SetInt("xp", Money);
+        PlayerPrefs.SetInt("xp", Xp);
 
         two2.SetActive(true);
         secondtick.SetActive(true);
@@ -1976,10 +1978,11 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     }
 
     /// <summary>
-    /// Awards the head star with the same amounts as soundon. Because last runs 1 to 1.5 s after
-    /// soundon, star3 is already set when both stars are earned, and the "awesome" panel follows.
+    /// Awards the head star with the same amounts as timestar. Because headstar runs 1 to 1.5 s
+    /// after timestar, star3 is already set when both stars are earned, and the "awesome" panel
+    /// follows.
     /// </summary>
-    void last()
+    void headstar()
     {
 
        int Score = PlayerPrefs.GetInt("Score");
@@ -1989,15 +1992,15 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
         LeaderboardManager.scoreupdate = true;
        
 
-        int Score1 = PlayerPrefs.GetInt("scoree");
-        Score1 = Score1 + 20;
-        print(Score1);
-        PlayerPrefs.SetInt("scoree", Score1);
+        int Gold = PlayerPrefs.GetInt("scoree");
+        Gold = Gold + 20;
+        print(Gold);
+        PlayerPrefs.SetInt("scoree", Gold);
 
-        int Money = PlayerPrefs.GetInt("xp");
-        Money = Money + 250;
+        int Xp = PlayerPrefs.GetInt("xp");
+        Xp = Xp + 250;
         
-        PlayerPrefs.SetInt("xp", Money);
+        PlayerPrefs.SetInt("xp", Xp);
 
         
        
@@ -2055,7 +2058,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
                
                 maincame.SetActive(true);
                 
-                Invoke("FlghitFalseeee", 2f);
+                Invoke("clearflagyhit", 2f);
                 Debug.Log("The ad was successfully shown.");
                 break;
             case UnityEngine.Advertisements.ShowResult.Skipped:
@@ -2066,7 +2069,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
                 break;
         }
     }
-    void FlghitFalseeee()
+    void clearflagyhit()
     {
         flagyhit = false;
     }
@@ -2125,7 +2128,7 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
 
     /// <summary>
     /// Declining a revive clears flagyhit and opens the fail panel directly, without the 2-second
-    /// delay used by bcd.
+    /// delay used by showlevelfailed.
     /// </summary>
     public void no()
     {
@@ -2142,22 +2145,22 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     }
 
     /// <summary>
-    /// Tutorial step 2, about 10 s after Start. objecton follows 10 s later.
+    /// Tutorial step 2, about 10 s after Start. endlevel1tutorial follows 10 s later.
     /// </summary>
-    void level1ka1text()
+    void showlevel1text2()
     {
         soldierimg.SetActive(false );
         level1textone.SetActive(false);
         sniperimg.SetActive(true );
         levl1texttwo.SetActive(true);
-        Invoke("objecton", 10);
+        Invoke("endlevel1tutorial", 10);
     }
 
     /// <summary>
     /// Last tutorial step: it turns input back on, enables the stage, and starts the stage 1
     /// spawns.
     /// </summary>
-    void objecton()
+    void endlevel1tutorial()
     {
         sniperimg.SetActive(false );
         player.GetComponent<InputControl>().enabled = true;
@@ -2177,27 +2180,27 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     /// </summary>
     public void bnd()
     {
-        level1ka1text();
-        objecton();
-        CancelInvoke("level1ka1text");
-        CancelInvoke("objecton");
+        showlevel1text2();
+        endlevel1tutorial();
+        CancelInvoke("showlevel1text2");
+        CancelInvoke("endlevel1tutorial");
         main.SetActive(false);
         bndwalabutton.SetActive(false);
     }
 
-    void level11kytext()
+    void showlevel11text2()
     {
         soldierimg.SetActive(false );
         levl11text1.SetActive(false);
         sniperimg.SetActive(true);
         level11text2.SetActive(true);
-        Invoke("sndobjon", 9);
+        Invoke("endlevel11tutorial", 9);
     }
 
     /// <summary>
     /// The last step of the stage 11 tutorial enables input and starts the first spawns.
     /// </summary>
-    void sndobjon()
+    void endlevel11tutorial()
     {
         sniperimg.SetActive(false );
         level11text2.SetActive(false);
@@ -2215,10 +2218,10 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     /// </summary>
     public void bnd1()
     {
-        level11kytext();
-        sndobjon();
-        CancelInvoke("level11kytext");
-        CancelInvoke("sndobjon");
+        showlevel11text2();
+        endlevel11tutorial();
+        CancelInvoke("showlevel11text2");
+        CancelInvoke("endlevel11tutorial");
         main.SetActive(false);
         bnd11.SetActive(false);
     }
@@ -2226,16 +2229,16 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     /// <summary>
     /// The stage 21 tutorial starts after 20 s, longer than the other tutorials.
     /// </summary>
-    void nichy()
+    void showlevel21text2()
     {
         civilianimg.SetActive(false );
         level21text1.SetActive(false);
         sniperimg.SetActive(true );
         levle21text2.SetActive(true);
-        Invoke("news", 10);
+        Invoke("endlevel21tutorial", 10);
     }
 
-    void news()
+    void endlevel21tutorial()
     {
         sniperimg.SetActive(false );
         levle21text2.SetActive(false);
@@ -2255,10 +2258,10 @@ admob.Admob.Instance().showBannerRelative(admob.AdSize.Banner, admob.AdPosition.
     /// </summary>
     public void bnnd2()
     {
-        nichy();
-        news();
-        CancelInvoke("nichy");
-        CancelInvoke("news");
+        showlevel21text2();
+        endlevel21tutorial();
+        CancelInvoke("showlevel21text2");
+        CancelInvoke("endlevel21tutorial");
         main.SetActive(false);
         bnd21.SetActive(false);
     }
