@@ -11,9 +11,9 @@ public class collisionn : MonoBehaviour
         SOLIDER = GameObject.Find("SoldierBadNPCColliders");
         // Bullets are released at 0.5s, 0.8s and 0.9s. Each loses its constraints and parent so it
         // moves freely.
-        Invoke("dd", .5f);
-        Invoke("oncemore", .8f);
-        Invoke("ac", .9f);
+        Invoke("releasefirstbullet", .5f);
+        Invoke("releasesecondbullet", .8f);
+        Invoke("releaselastbullet", .9f);
     }
 
     // Update is called once per frame
@@ -38,7 +38,7 @@ public class collisionn : MonoBehaviour
 
 
     }
-    private void dd()
+    private void releasefirstbullet()
     {
 
 
@@ -48,7 +48,7 @@ public class collisionn : MonoBehaviour
 
 
     }
-    private void oncemore()
+    private void releasesecondbullet()
     {
 
         secondbullet.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
@@ -56,7 +56,7 @@ public class collisionn : MonoBehaviour
 
 
     }
-    private void ac()
+    private void releaselastbullet()
     {
         last.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
         last.transform.parent = null;
