@@ -54,9 +54,9 @@ public class levelselection : MonoBehaviour {
 	public GameObject[]star3;
 	public GameObject refillpanel;
 	public GameObject anim;
-	private GameObject[]first10;
-	private GameObject[]first20;
-	private GameObject[]first30;
+	private GameObject[]stars10;
+	private GameObject[]stars20;
+	private GameObject[]stars30;
 	public GameObject tombcam;
 	public GameObject navalcam;
 	public GameObject downton;
@@ -72,9 +72,9 @@ public class levelselection : MonoBehaviour {
 	public Image percentageimagmission2;
 
 
-	private GameObject[]first10btn;
-	private GameObject[]sec20btn;
-	private GameObject[]tird30btn;
+	private GameObject[]levels10;
+	private GameObject[]levels20;
+	private GameObject[]levels30;
 
 	private float first10level;
 	private float second20level;
@@ -231,55 +231,55 @@ public class levelselection : MonoBehaviour {
 		// and a fill of 0.4.
 		bool levelpanelshown = levelselectionpanel.activeSelf;
 		levelselectionpanel.SetActive (true);
-		first10 = GameObject.FindGameObjectsWithTag ("10star");
+		stars10 = GameObject.FindGameObjectsWithTag ("10star");
 
 
-		float coins = first10.Length;
-		first10per = (coins/ 30) * 100;
+		float starcount10 = stars10.Length;
+		first10per = (starcount10/ 30) * 100;
 		text10.text = Mathf.RoundToInt (first10per) + "%";
 		percntimgstar.fillAmount = first10per / 100;
 
 
 
-	first10btn = GameObject.FindGameObjectsWithTag ("10level");
+	levels10 = GameObject.FindGameObjectsWithTag ("10level");
 
 
-		float coins1 = first10btn.Length;
+		float levelcount10 = levels10.Length;
 		// Unlocked levels are divided by 10 per mode: 7 active "10level" objects give 70%.
-		first10level = (coins1/ 10) * 100;
+		first10level = (levelcount10/ 10) * 100;
 		leveltext10.text = Mathf.RoundToInt (first10level) + "%";
 		percentageimagmission.fillAmount = first10level / 100;
 
-		//first20
+		//stars20
 
-		first20 = GameObject.FindGameObjectsWithTag ("20star");
+		stars20 = GameObject.FindGameObjectsWithTag ("20star");
 
 
-float coins2 = first20.Length;
-		second20per = (coins2/ 30) * 100;
+float starcount20 = stars20.Length;
+		second20per = (starcount20/ 30) * 100;
 		text20.text =Mathf.RoundToInt (second20per) + "%";
 		print (second20per);
 		percntimgstar1.fillAmount = second20per / 100;
 
-	sec20btn=GameObject.FindGameObjectsWithTag ("20level");
+	levels20=GameObject.FindGameObjectsWithTag ("20level");
 
-		float coins3 = sec20btn.Length;
-		second20level = (coins3/ 10) * 100;
+		float levelcount20 = levels20.Length;
+		second20level = (levelcount20/ 10) * 100;
 		leveltext20.text = Mathf.RoundToInt (second20level) + "%";
 		percentageimagmission1.fillAmount = second20level / 100;
 
-		first30 = GameObject.FindGameObjectsWithTag ("30star");
+		stars30 = GameObject.FindGameObjectsWithTag ("30star");
 
 
-float coins4 = first30.Length;
-		thirtyper = (coins4/ 30) * 100;
+float starcount30 = stars30.Length;
+		thirtyper = (starcount30/ 30) * 100;
 		text30.text =Mathf.RoundToInt (thirtyper)+ "%";
 		percntimgstar2.fillAmount = thirtyper / 100;
 
-		tird30btn = GameObject.FindGameObjectsWithTag ("30level");
-		float coins5 = tird30btn.Length;
+		levels30 = GameObject.FindGameObjectsWithTag ("30level");
+		float levelcount30 = levels30.Length;
 
-		thirtylevel = (coins5/ 10) * 100;
+		thirtylevel = (levelcount30/ 10) * 100;
 		leveltext30.text =Mathf.RoundToInt (thirtylevel) + "%";
 		percentageimagmission2.fillAmount = thirtylevel / 100;
 		levelselectionpanel.SetActive (levelpanelshown);
@@ -1201,21 +1201,21 @@ float coins4 = first30.Length;
 		patti.SetActive (true);
 		scroller.horizontalScrollbar.value = 0;
 
-		first10 = GameObject.FindGameObjectsWithTag ("10star");
+		stars10 = GameObject.FindGameObjectsWithTag ("10star");
 
 
-		float coins = first10.Length;
-		first10per = (coins/ 30) * 100;
+		float starcount10 = stars10.Length;
+		first10per = (starcount10/ 30) * 100;
 		text10.text = Mathf.RoundToInt (first10per) + "%";
 		percntimgstar.fillAmount = first10per / 100;
 
 
 
-		first10btn = GameObject.FindGameObjectsWithTag ("10level");
+		levels10 = GameObject.FindGameObjectsWithTag ("10level");
 
 
-		float coins1 = first10btn.Length;
-		first10level = (coins1/ 10) * 100;
+		float levelcount10 = levels10.Length;
+		first10level = (levelcount10/ 10) * 100;
 		leveltext10.text = Mathf.RoundToInt (first10level) + "%";
 		percentageimagmission.fillAmount = first10level / 100;
 	}
@@ -1227,20 +1227,20 @@ float coins4 = first30.Length;
 		navaltext1.SetActive (false);
 		patti.SetActive (true);
 		scroller.horizontalScrollbar.value = 0.5f;
-		//first20
-		first20 = GameObject.FindGameObjectsWithTag ("20star");
+		//stars20
+		stars20 = GameObject.FindGameObjectsWithTag ("20star");
 
 
-		float coins2 = first20.Length;
-		second20per = (coins2/ 30) * 100;
+		float starcount20 = stars20.Length;
+		second20per = (starcount20/ 30) * 100;
 		text20.text =Mathf.RoundToInt (second20per) + "%";
 		print (second20per);
 		percntimgstar1.fillAmount = second20per / 100;
 
-		sec20btn=GameObject.FindGameObjectsWithTag ("20level");
+		levels20=GameObject.FindGameObjectsWithTag ("20level");
 
-		float coins3 = sec20btn.Length;
-		second20level = (coins3/ 10) * 100;
+		float levelcount20 = levels20.Length;
+		second20level = (levelcount20/ 10) * 100;
 		leveltext20.text = Mathf.RoundToInt (second20level) + "%";
 		percentageimagmission1.fillAmount = second20level / 100;
 
@@ -1255,18 +1255,18 @@ float coins4 = first30.Length;
 
 
 		scroller.horizontalScrollbar.value = 1;
-		first30 = GameObject.FindGameObjectsWithTag ("30star");
+		stars30 = GameObject.FindGameObjectsWithTag ("30star");
 
 
-		float coins4 = first30.Length;
-		thirtyper = (coins4/ 30) * 100;
+		float starcount30 = stars30.Length;
+		thirtyper = (starcount30/ 30) * 100;
 		text30.text =Mathf.RoundToInt (thirtyper)+ "%";
 		percntimgstar2.fillAmount = thirtyper / 100;
 
-		tird30btn = GameObject.FindGameObjectsWithTag ("30level");
-		float coins5 = tird30btn.Length;
+		levels30 = GameObject.FindGameObjectsWithTag ("30level");
+		float levelcount30 = levels30.Length;
 
-		thirtylevel = (coins5/ 10) * 100;
+		thirtylevel = (levelcount30/ 10) * 100;
 		leveltext30.text =Mathf.RoundToInt (thirtylevel) + "%";
 		percentageimagmission2.fillAmount = thirtylevel / 100;
 
